@@ -1,0 +1,111 @@
+using System;
+using System.Data.SqlClient;
+using System.Data;
+
+
+
+namespace Contact.DAL
+{
+    class grcontact
+    {
+         /// <summary>
+         /// Same local connection string as the group DAL.
+         /// </summary>
+         static string connection = "Data Source=.;Initial Catalog=Contact;Integrated Security=True";
+         /// <summary>
+        /// قيمة جديدة
+         /// </summary>
+         /// <param name="objNewname">لقيمة الجديدة</param>
+         /// <returns>يشير الى خلل</returns>
+         public static string Insertcontact(Contact.Bll.grcontact objNewname)
+         {
+             try
+             {
+                 SqlConnection conn = new SqlConnection(connection);
+                 SqlCommand cmd = new SqlCommand("insert_contactgroup");
+                 cmd.CommandType = CommandType.StoredProcedure;
+                 cmd.Parameters.AddWithValue("@Grname", objNewname.Grname);
+                 // A null Id given this way is not sent to the procedure as a value.
+                 cmd.Parameters.AddWithValue("@Id", objNewname.Id);
+                 SqlParameter sp_out = cmd.Parameters.Add("@outmessage", SqlDbType.NVarChar, 200);
+                 sp_out.Direction = ParameterDirection.Output;
+                 SqlParameter sp_contact = cmd.Parameters.Add("@Rowid", SqlDbType.Int);
+                 sp_contact.Direction = ParameterDirection.Output;
+                 cmd.Connection = conn;
+                 conn.Open();
+                 cmd.ExecuteNonQuery();
+                 conn.Close();
+                 string res = cmd.Parameters["@outMessage"].Value.ToString();
+                 // Success here is "OK" in upper case, unlike the group insert, which expects
+                 // "ok".
+                 if (res != "OK")
+                 {
+                     return res;
+                 }
+                 // Takes the key from @Rowid, which the business object then stores in its Id.
+                 int cont = int.Parse(cmd.Parameters["@Rowid"].Value.ToString());
+                 return cont.ToString();
+             }
+             catch (Exception ex)
+             {
+
+                 return ex.Message;
+             } 
+         }
+         /// <summary>
+         /// خذف لجهة
+         /// </summary>
+         /// <param name="obj">لجهة الخذقة</param>
+         /// <returns>يشير الى خلل</returns>
+        public static string Deletecontct(Contact.Bll.grcontact obj)
+        {
+            try
+            {
+                SqlConnection conn = new SqlConnection(connection);
+                SqlCommand cmd = new SqlCommand("delete_contactgroup");
+                cmd.CommandType = CommandType.StoredProcedure;
+                // Removes links by contact Id only; the group name is not sent.
+                cmd.Parameters.AddWithValue("@Id", obj.Id);
+                SqlParameter sp_out = cmd.Parameters.Add("@OutMessage", SqlDbType.NVarChar, 200);
+                sp_out.Direction = ParameterDirection.Output;
+                cmd.Connection = conn;
+                conn.Open();
+                cmd.ExecuteNonQuery();
+                conn.Close();
+                string res = cmd.Parameters["@outMessage"].Value.ToString();
+                return res;
+            }
+            catch (Exception ex)
+            {
+
+                return ex.Message;
+            }
+        }
+        /// <summary>
+        /// تعرض جميع
+        /// </summary>
+        /// <returns>يشير الى الخلل</returns>
+        public static DataTable GetAllcontactgroup()
+        {
+            try
+            {
+                SqlConnection conn = new SqlConnection(connection);
+                SqlCommand cmd = new SqlCommand("Select_contactgroup");
+                cmd.CommandType = CommandType.StoredProcedure;
+                cmd.Connection = conn;
+                conn.Open();
+                SqlDataAdapter dataAdapter = new SqlDataAdapter();
+                dataAdapter.SelectCommand = cmd;
+                DataTable CG = new DataTable();
+                dataAdapter.Fill(CG);
+                conn.Close();
+                return CG;
+            }
+            catch (Exception ex)
+            {
+
+                throw ex;
+            }
+        }
+    }
+ }
