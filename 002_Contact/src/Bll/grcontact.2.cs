@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Data;
 namespace Contact.Bll
 {
-    class grcontact
+    partial class grcontact
     {
         private int? _rowid;
         private string _Grname;

@@ -9,20 +9,8 @@ namespace Contact.Bll
     /// <summary>
     /// Business-side membership: a group name with a contact Id.
     /// </summary>
-    class grcontact
+    partial class grcontact
     {
-        private string _Grname;
-        public string Grname
-        {
-            get { return _Grname; }
-            set { _Grname = value; }
-        }
-        private int? _Id;
-        public int? Id
-        {
-            get { return _Id; }
-            set { _Id = value; }
-        }
      
          
         
@@ -32,16 +20,12 @@ namespace Contact.Bll
             int res;
             // Id holds the contact key sent to the insert, so when it is set the returned row key
             // is never stored; it is stored only when Id was null.
-            if (!_Id.HasValue && int.TryParse(mystr, out res))
+            if (_id == null && int.TryParse(mystr, out res))
             {
-                _Id = res;
+                _id = res.ToString();
             }
             return mystr;
             
-        }
-        public string Delete()
-        {
-            return Contact.DAL.grcontact.Deletecontct(this);
         }
         /// <summary>
         /// One object per row; a row whose Id does not parse throws.
@@ -53,7 +37,7 @@ namespace Contact.Bll
             foreach (DataRow drcont in dtcont.Rows)
             {
                 grcontact nwcont = new grcontact();
-                nwcont.Id = int.Parse(drcont["Id"].ToString());
+                nwcont.Id = int.Parse(drcont["Id"].ToString()).ToString();
                 nwcont.Grname= drcont["Grname"].ToString();
                 
                 cont.Add(nwcont);
