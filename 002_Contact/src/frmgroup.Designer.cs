@@ -73,6 +73,7 @@ namespace Contact
             this.bttexit.TabIndex = 84;
             this.bttexit.Text = "خروج";
             this.bttexit.UseVisualStyleBackColor = true;
+            this.bttexit.Click += new System.EventHandler(this.bttexit_Click);
             // 
             // dgwgroup
             // 

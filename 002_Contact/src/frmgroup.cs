@@ -255,8 +255,9 @@ namespace Contact
             {
                 Bll.grcontact conn = new Bll.grcontact();
                     // The member is identified by the selected lbox text, which is the family
-                    // value shown in the list.
+                    // value shown in the list, in the group chosen in the combo box.
                     conn.Id = lbox.Text;
+                    conn.Grname = cobgroup.Text;
                     string result = conn.Delete();
                     if (result == "OK")
                     {
@@ -272,6 +273,11 @@ namespace Contact
                }
            
             lbox.Items.Remove(lbox.SelectedItem);
+        }
+
+        private void bttexit_Click(object sender, EventArgs e)
+        {
+            Close();
         }
     }
 }

@@ -59,9 +59,10 @@ namespace Contact
 
         private void search_Click(object sender, EventArgs e)
         {
-            // Clearing first forces the grid to bind afresh to the new result.
+            // Clearing first forces the grid to bind afresh to the new result. The text sent is
+            // that of the box whose radio button is checked.
             dgw.DataSource = null;
-            dgw.DataSource = Bll.contact.GetcontactByCondition(txtName.Text);
+            dgw.DataSource = Bll.contact.GetcontactByCondition(rbttfamily.Checked ? txtFamily.Text : rbttmobil.Checked ? txtmobil.Text : txtName.Text);
         }
     }
 

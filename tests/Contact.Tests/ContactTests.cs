@@ -70,6 +70,27 @@ namespace Contact.Tests
         }
 
         [Fact]
+        public void SearchSendsTheBoxOfTheCheckedKind()
+        {
+            string family = Unique("شریفی"), mobile = Unique("0936");
+            Bll.contact byFamily = NewContact("بهرام", family, Unique("0912"));
+            Bll.contact byMobile = NewContact("بهرام", Unique("شریفی"), mobile);
+            using (frmsearch f = Shown<frmsearch>())
+            {
+                DataGridView dgw = Get<DataGridView>(f, "dgw");
+                Get<RadioButton>(f, "rbttfamily").Checked = true;
+                Assert.True(Get<TextBox>(f, "txtFamily").Enabled);
+                Get<TextBox>(f, "txtFamily").Text = family;
+                Run(f, "search_Click");
+                Assert.Equal(new object[] { byFamily.Id }, ((DataTable)dgw.DataSource).Rows.Cast<DataRow>().Select(r => r["id"]));
+                Get<RadioButton>(f, "rbttmobil").Checked = true;
+                Get<TextBox>(f, "txtmobil").Text = mobile;
+                Run(f, "search_Click");
+                Assert.Equal(new object[] { byMobile.Id }, ((DataTable)dgw.DataSource).Rows.Cast<DataRow>().Select(r => r["id"]));
+            }
+        }
+
+        [Fact]
         public void SortsOrderByNameAndByFamily()
         {
             string tag = Unique("");

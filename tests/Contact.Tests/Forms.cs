@@ -34,6 +34,20 @@ namespace Contact.Tests
             return f;
         }
 
+        /// <summary>
+        /// Runs act while every message box that it opens is answered at once.
+        /// </summary>
+        public static void Answering(DialogResult answer, Action act)
+        {
+            using (Timer t = new Timer { Interval = 100 })
+            {
+                t.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(b => b.Modal).ToList()
+                    .ForEach(b => b.DialogResult = answer);
+                t.Start();
+                act();
+            }
+        }
+
         public static string Unique(string text)
         {
             return text + Guid.NewGuid().ToString("N").Substring(0, 8);

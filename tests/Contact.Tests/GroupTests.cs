@@ -98,6 +98,41 @@ namespace Contact.Tests
             }
         }
 
+        static string[] Members(frmgroup f, string group)
+        {
+            Get<ComboBox>(f, "cobgroup").Text = group;
+            Run(f, "cobgroup_SelectedIndexChanged");
+            return Get<ListBox>(f, "lbox").Items.Cast<string>().ToArray();
+        }
+
+        [Fact]
+        public void RemovedMemberLeavesTheChosenGroupOnly()
+        {
+            string group = NewGroup(), other = NewGroup();
+            string family = Unique("حسینی");
+            Bll.contact c = NewContact("مینا", family);
+            AddMember(other, c);
+            AddMember(group, c);
+            AddMember(group, NewContact("مینا", Unique("حسینی")));
+            using (frmgroup f = Shown<frmgroup>())
+            {
+                Members(f, group);
+                Get<ListBox>(f, "lbox").SelectedItem = family;
+                Answering(DialogResult.Yes, () => Run(f, "bttdelc_Click"));
+                Assert.Single(Members(f, group));
+                Assert.DoesNotContain(family, Members(f, group));
+                Assert.Equal(new[] { family }, Members(f, other));
+            }
+        }
+
+        [Fact]
+        public void ExitClosesTheGroupsWindow()
+        {
+            frmgroup f = Shown<frmgroup>();
+            Get<Button>(f, "bttexit").PerformClick();
+            Assert.True(f.IsDisposed);
+        }
+
         [Fact]
         public void UnknownProcedureIsAnError()
         {

@@ -64,8 +64,9 @@ namespace Contact.DAL
                 SqlConnection conn = new SqlConnection(connection);
                 SqlCommand cmd = new SqlCommand("delete_contactgroup");
                 cmd.CommandType = CommandType.StoredProcedure;
-                // Removes links by contact Id only; the group name is not sent.
+                // Removes the link of that contact to the group Grname.
                 cmd.Parameters.AddWithValue("@Id", obj.Id);
+                cmd.Parameters.AddWithValue("@Grname", obj.Grname);
                 SqlParameter sp_out = cmd.Parameters.Add("@OutMessage", SqlDbType.NVarChar, 200);
                 sp_out.Direction = ParameterDirection.Output;
                 cmd.Connection = conn;
