@@ -48,6 +48,8 @@ namespace SqlServerStub
             { "delete_contactgroup", DeleteContactGroup },
             { "Select_contactgroup", SelectContactGroup },
         };
+        // Latin1_General_CI_AS, the collation sent for every nvarchar
+        static readonly byte[] collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
         static readonly string[] fields = { "name", "family", "phone_home", "mobile", "address", "email", "date_t", "message" };
 
         static void Main(string[] args)
@@ -268,7 +270,9 @@ namespace SqlServerStub
                             w.WriteByte(1);
                             w.Write(database, 0, database.Length);
                             w.WriteByte(0);
-                            w.Write(new byte[] { 0xE3, 8, 0, 7, 5, 0x09, 0x04, 0xD0, 0x00, 0x34, 0 }, 0, 11);
+                            w.Write(new byte[] { 0xE3, 8, 0, 7, 5 }, 0, 5);
+                            w.Write(collation, 0, 5);
+                            w.WriteByte(0);
                             byte[] prog = Name("SqlServerStub");
                             w.WriteByte(0xAD);
                             Short(w, 9 + prog.Length);
@@ -423,8 +427,11 @@ namespace SqlServerStub
             lock (db)
             {
                 result = run(values);
-                db.AcceptChanges();
-                db.WriteXml(file);
+                if (db.HasChanges())
+                {
+                    db.AcceptChanges();
+                    db.WriteXml(file);
+                }
             }
             if (result != null)
                 Rows(w, result);
@@ -453,7 +460,7 @@ namespace SqlServerStub
                         text = text.Substring(0, ps[i].MaxLen / 2);
                     w.WriteByte(0xE7);
                     Short(w, ps[i].MaxLen);
-                    w.Write(new byte[] { 0x09, 0x04, 0xD0, 0x00, 0x34 }, 0, 5);
+                    w.Write(collation, 0, 5);
                     Value(w, typeof(string), text);
                 }
             }
@@ -472,7 +479,10 @@ namespace SqlServerStub
                 if (c.DataType == typeof(int))
                     w.Write(new byte[] { 0x26, 4 }, 0, 2);
                 else
-                    w.Write(new byte[] { 0xE7, 0x40, 0x1F, 0x09, 0x04, 0xD0, 0x00, 0x34 }, 0, 8);
+                {
+                    w.Write(new byte[] { 0xE7, 0x40, 0x1F }, 0, 3);
+                    w.Write(collation, 0, 5);
+                }
                 byte[] name = Name(c.ColumnName);
                 w.Write(name, 0, name.Length);
             }
