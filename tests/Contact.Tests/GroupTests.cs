@@ -27,6 +27,13 @@ namespace Contact.Tests
             return con.Save8();
         }
 
+        static string[] Members(frmgroup f, string group)
+        {
+            Get<ComboBox>(f, "cobgroup").Text = group;
+            Run(f, "cobgroup_SelectedIndexChanged");
+            return Get<ListBox>(f, "lbox").Items.Cast<string>().ToArray();
+        }
+
         [Fact]
         public void GroupsWindowShowsContactsAndGroupNames()
         {
@@ -92,17 +99,8 @@ namespace Contact.Tests
             AddMember(other, NewContact("نیما", Unique("تقوی")));
             using (frmgroup f = new frmgroup())
             {
-                Get<ComboBox>(f, "cobgroup").Text = group;
-                Run(f, "cobgroup_SelectedIndexChanged");
-                Assert.Equal(new[] { family }, Get<ListBox>(f, "lbox").Items.Cast<string>());
+                Assert.Equal(new[] { family }, Members(f, group));
             }
-        }
-
-        static string[] Members(frmgroup f, string group)
-        {
-            Get<ComboBox>(f, "cobgroup").Text = group;
-            Run(f, "cobgroup_SelectedIndexChanged");
-            return Get<ListBox>(f, "lbox").Items.Cast<string>().ToArray();
         }
 
         [Fact]
