@@ -133,6 +133,7 @@ namespace Contact
             // 
             // lbox
             // 
+            this.lbox.DisplayMember = "Value";
             this.lbox.FormattingEnabled = true;
             this.lbox.Location = new System.Drawing.Point(65, 12);
             this.lbox.Name = "lbox";

@@ -61,6 +61,7 @@ namespace Contact
                 txtgroup.Text = string.Empty;
                 this.txtgroup.Enabled = false;
                 this.bttsaveg.Enabled = false;
+                this.btnnewgroup.Enabled = true;
             }
             else
             {
@@ -110,11 +111,14 @@ namespace Contact
         }
 
         /// <summary>
-        /// Only adds the family value to lbox; nothing is written to the database here.
+        /// Only adds the contact to lbox, its id with the family value shown; nothing is written to
+        /// the database here.
         /// </summary>
         private void dgwgroup_DoubleClick(object sender, EventArgs e)
         {
-            lbox.Items.Add(dgwgroup.CurrentRow.Cells["family"].Value.ToString());
+            if (dgwgroup.CurrentRow == null || dgwgroup.CurrentRow.IsNewRow)
+                return;
+            lbox.Items.Add(new KeyValuePair<string, string>(dgwgroup.CurrentRow.Cells["id"].Value.ToString(), dgwgroup.CurrentRow.Cells["family"].Value.ToString()));
         }
 
         private void bttdelg_Click(object sender, EventArgs e)
@@ -163,10 +167,11 @@ namespace Contact
         private void frmgroup_Activated(object sender, EventArgs e)
         {
         
-            // Activated fires on every return to the form, so name entry is locked again and the
-            // group list is reread each time.
+            // Activated fires on every return to the form, so name entry is locked again, New is
+            // free again, and the group list is reread each time.
             bttsaveg.Enabled = false;
             this.txtgroup.Enabled = false;
+            btnnewgroup.Enabled = true;
             cobgroup.Items.Clear();
             SqlConnection conn = new SqlConnection();
             conn.ConnectionString = "Data Source=.;Initial Catalog=Contact;Integrated Security=True";
@@ -188,6 +193,8 @@ namespace Contact
         /// <param name="e"></param>
         private void bttsavec_Click(object sender, EventArgs e)
         {
+            if (this.dgwgroup.CurrentRow == null || this.dgwgroup.CurrentRow.IsNewRow)
+                return;
             // The contact id comes from the "id" cell of the current grid row. int.Parse throws if
             // that cell is empty or not numeric.
             int id =int.Parse( this.dgwgroup.CurrentRow.Cells["id"].Value.ToString());
@@ -238,7 +245,7 @@ namespace Contact
                 this.lbox.Items.Clear();
                 while (dr.Read())
                 {
-                    lbox.Items.Add(dr["family"].ToString());
+                    lbox.Items.Add(new KeyValuePair<string, string>(dr["Id"].ToString(), dr["family"].ToString()));
                 }
                 conn.Close();
             }
@@ -254,9 +261,9 @@ namespace Contact
             if (resault == DialogResult.Yes)
             {
                 Bll.grcontact conn = new Bll.grcontact();
-                    // The member is identified by the selected lbox text, which is the family
-                    // value shown in the list, in the group chosen in the combo box.
-                    conn.Id = lbox.Text;
+                    // The member is identified by the contact id of the selected lbox item, whose
+                    // family value is shown in the list, in the group chosen in the combo box.
+                    conn.Id = (lbox.SelectedItem as KeyValuePair<string, string>?)?.Key;
                     conn.Grname = cobgroup.Text;
                     string result = conn.Delete();
                     if (result == "OK")
@@ -264,15 +271,13 @@ namespace Contact
                         MessageBox.Show("اطلاعات شخص مورد نظر حذف گردید");
                       
                         RefreshDataGridView();
-
+                        lbox.Items.Remove(lbox.SelectedItem);
                     }
                     else
                     {
                         MessageBox.Show(result);
                     }
                }
-           
-            lbox.Items.Remove(lbox.SelectedItem);
         }
 
         private void bttexit_Click(object sender, EventArgs e)

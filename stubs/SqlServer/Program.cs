@@ -209,12 +209,10 @@ namespace SqlServerStub
             return null;
         }
 
-        // The member list of the groups window shows family names, and that text comes as @Id: the
-        // first member of group @Grname with that family leaves it.
+        // Contact @Id leaves group @Grname.
         static DataTable DeleteContactGroup(Dictionary<string, object> p)
         {
-            string family = Text(p, "@Id");
-            DataRow m = Members(Text(p, "@Grname")).FirstOrDefault(r => Find("contact", "id", r["Id"])["family"].ToString() == family);
+            DataRow m = Members(Text(p, "@Grname")).FirstOrDefault(r => r["Id"].ToString() == Text(p, "@Id"));
             if (m == null)
             {
                 p["@OutMessage"] = "این مخاطب در این گروه نیست";

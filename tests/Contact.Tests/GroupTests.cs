@@ -29,9 +29,10 @@ namespace Contact.Tests
 
         static string[] Members(frmgroup f, string group)
         {
+            ListBox lbox = Get<ListBox>(f, "lbox");
             Get<ComboBox>(f, "cobgroup").Text = group;
             Run(f, "cobgroup_SelectedIndexChanged");
-            return Get<ListBox>(f, "lbox").Items.Cast<string>().ToArray();
+            return lbox.Items.Cast<object>().Select(lbox.GetItemText).ToArray();
         }
 
         [Fact]
@@ -55,9 +56,15 @@ namespace Contact.Tests
             string group = Unique("دوستان");
             using (frmgroup f = new frmgroup())
             {
+                Button newgroup = Get<Button>(f, "btnnewgroup");
+                Run(f, "btnnewgroup_Click");
+                Run(f, "frmgroup_Activated");
+                Assert.True(newgroup.Enabled);
+                Run(f, "btnnewgroup_Click");
                 Get<TextBox>(f, "txtgroup").Text = group;
                 Run(f, "bttsaveg_Click");
                 Assert.Contains(group, Get<ComboBox>(f, "cobgroup").Items.Cast<string>());
+                Assert.True(newgroup.Enabled);
             }
             Bll.group again = new Bll.group();
             again.Grname = group;
@@ -88,6 +95,11 @@ namespace Contact.Tests
             string again = AddMember(group, c);
             Assert.False(int.TryParse(again, out rowid));
             Assert.NotEqual("OK", again);
+            using (frmgroup f = new frmgroup())
+            {
+                Get<DataGridView>(f, "dgwgroup").CurrentCell = null;
+                Run(f, "bttsavec_Click");
+            }
         }
 
         [Fact]
@@ -108,17 +120,20 @@ namespace Contact.Tests
         {
             string group = NewGroup(), other = NewGroup();
             string family = Unique("حسینی");
-            Bll.contact c = NewContact("مینا", family);
+            Bll.contact c = NewContact("مینا", family), namesake = NewContact("مهسا", family);
             AddMember(other, c);
+            AddMember(group, namesake);
             AddMember(group, c);
-            AddMember(group, NewContact("مینا", Unique("حسینی")));
             using (frmgroup f = Shown<frmgroup>())
             {
-                Members(f, group);
-                Get<ListBox>(f, "lbox").SelectedItem = family;
+                ListBox lbox = Get<ListBox>(f, "lbox");
+                Assert.Equal(new[] { family, family }, Members(f, group));
+                lbox.SelectedIndex = 1;
+                Answering(DialogResult.No, () => Run(f, "bttdelc_Click"));
+                Assert.Equal(2, lbox.Items.Count);
                 Answering(DialogResult.Yes, () => Run(f, "bttdelc_Click"));
-                Assert.Single(Members(f, group));
-                Assert.DoesNotContain(family, Members(f, group));
+                Assert.Single(lbox.Items);
+                Assert.Equal(new object[] { namesake.Id }, Rows(DAL.grcontact.GetAllcontactgroup(), "Grname", group).Select(r => r["Id"]));
                 Assert.Equal(new[] { family }, Members(f, other));
             }
         }
