@@ -37,6 +37,9 @@ namespace Contact.Tests
                 new[] { "name", "phone_home", "mobile", "address", "email", "message" }.Select(c => row[c]));
             Assert.StartsWith(new _12.tarikh().mydate() + " ", row["date_t"].ToString());
             Assert.Matches(@" \d\d:\d\d:\d\d$", row["date_t"].ToString());
+            // each save gives its connection back, so more saves than the pool's 100 connections
+            for (int i = 0; i <= 100; i++)
+                NewContact("مریم", family + i);
         }
 
         [Fact]

@@ -40,6 +40,7 @@ namespace Contact.DAL
             catCommand.Connection = cn;
             cn.Open();
             catCommand.ExecuteNonQuery();
+            cn.Close();
             // Both output values are read only after ExecuteNonQuery returns; before that they
             // hold nothing. The caller tells success from failure by the content of the returned
             // string alone, because an error message and a new id share one return type.
