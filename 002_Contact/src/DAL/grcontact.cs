@@ -19,9 +19,9 @@ namespace Contact.DAL
          /// <returns>يشير الى خلل</returns>
          public static string Insertcontact(Contact.Bll.grcontact objNewname)
          {
+             SqlConnection conn = new SqlConnection(connection);
              try
              {
-                 SqlConnection conn = new SqlConnection(connection);
                  SqlCommand cmd = new SqlCommand("insert_contactgroup");
                  cmd.CommandType = CommandType.StoredProcedure;
                  cmd.Parameters.AddWithValue("@Grname", objNewname.Grname);
@@ -51,6 +51,10 @@ namespace Contact.DAL
 
                  return ex.Message;
              } 
+             finally
+             {
+                 conn.Close();
+             }
          }
          /// <summary>
          /// خذف لجهة
@@ -59,9 +63,9 @@ namespace Contact.DAL
          /// <returns>يشير الى خلل</returns>
         public static string Deletecontct(Contact.Bll.grcontact obj)
         {
+            SqlConnection conn = new SqlConnection(connection);
             try
             {
-                SqlConnection conn = new SqlConnection(connection);
                 SqlCommand cmd = new SqlCommand("delete_contactgroup");
                 cmd.CommandType = CommandType.StoredProcedure;
                 // Removes the link of that contact to the group Grname.
@@ -81,6 +85,10 @@ namespace Contact.DAL
 
                 return ex.Message;
             }
+            finally
+            {
+                conn.Close();
+            }
         }
         /// <summary>
         /// تعرض جميع
@@ -88,9 +96,9 @@ namespace Contact.DAL
         /// <returns>يشير الى الخلل</returns>
         public static DataTable GetAllcontactgroup()
         {
+            SqlConnection conn = new SqlConnection(connection);
             try
             {
-                SqlConnection conn = new SqlConnection(connection);
                 SqlCommand cmd = new SqlCommand("Select_contactgroup");
                 cmd.CommandType = CommandType.StoredProcedure;
                 cmd.Connection = conn;
@@ -106,6 +114,10 @@ namespace Contact.DAL
             {
 
                 throw ex;
+            }
+            finally
+            {
+                conn.Close();
             }
         }
     }

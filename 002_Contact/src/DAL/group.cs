@@ -20,9 +20,9 @@ namespace Contact.DAL
          /// <returns>يشير الى الخلل</returns>
         public static string Insertgroup(Contact.Bll.group objNewname)
         {
+            SqlConnection conn =new SqlConnection (connection);
             try
             {
-              SqlConnection conn =new SqlConnection (connection);
               SqlCommand cmd = new SqlCommand("insert_group");
               cmd.CommandType = CommandType.StoredProcedure;
               cmd.Parameters.AddWithValue("@Grname", objNewname.Grname);
@@ -54,6 +54,10 @@ namespace Contact.DAL
                
                return ex.Message;
             } 
+            finally
+            {
+                conn.Close();
+            }
         }
         /// <summary>
         /// خذف لمجموعة 
@@ -62,9 +66,9 @@ namespace Contact.DAL
         /// <returns>يشير الى خلل</returns>
         public static string Deletegroup(Contact.Bll.group obj)
         {
+            SqlConnection conn = new SqlConnection(connection);
             try
             {
-                SqlConnection conn = new SqlConnection(connection);
                 SqlCommand cmd = new SqlCommand("delete_group");
                 cmd.CommandType = CommandType.StoredProcedure;
                 // Groups are deleted by name, not by key; a null name throws here and is reported
@@ -84,6 +88,10 @@ namespace Contact.DAL
                 
                  return ex.Message;
             }
+            finally
+            {
+                conn.Close();
+            }
         }
         /// <summary>
         /// تعرض جميع المجموعة
@@ -91,9 +99,9 @@ namespace Contact.DAL
         /// <returns>يشير الى خلل</returns>
         public static DataTable GetAllgroup()
         {
+            SqlConnection conn = new SqlConnection(connection);
             try
             {
-                SqlConnection conn = new SqlConnection(connection);
                 // Calls "select_contact", and the caller reads Grid and Grname columns from the
                 // result.
                 SqlCommand cmd = new SqlCommand("select_contact");
@@ -111,6 +119,10 @@ namespace Contact.DAL
             {
                 
                  throw ex;
+            }
+            finally
+            {
+                conn.Close();
             }
         }
         
