@@ -21,7 +21,7 @@ if ! up; then
     for i in $(seq 50); do up && break; sleep 0.2; done
 fi
 if [ "$1" = test ]; then
-    xvfb-run -a mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
+    xvfb-run -a -s "-screen 0 1280x1024x24 -noreset" mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
         tests/Contact.Tests/bin/Debug/net48/Contact.Tests.dll
 else
     mono 002_Contact/bin/Debug/net48/Contact.exe
