@@ -98,6 +98,7 @@ namespace Contact.Tests
             using (frmgroup f = new frmgroup())
             {
                 Get<DataGridView>(f, "dgwgroup").CurrentCell = null;
+                Run(f, "dgwgroup_DoubleClick");
                 Run(f, "bttsavec_Click");
             }
         }
