@@ -12,7 +12,7 @@ if [ "$1" = test ]; then
     dotnet build -nologo -v q tests/Contact.Tests
     data=$(mktemp -d)/contact.xml
 else
-    dotnet build -nologo -v q 002_Contact
+    dotnet build -nologo -v q Contact
     data=$PWD/contact.xml
 fi
 if ! up; then
@@ -24,5 +24,5 @@ if [ "$1" = test ]; then
     xvfb-run -a -s "-screen 0 1280x1024x24 -noreset" mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
         tests/Contact.Tests/bin/Debug/net48/Contact.Tests.dll
 else
-    mono 002_Contact/bin/Debug/net48/Contact.exe
+    mono Contact/bin/Debug/net48/Contact.exe
 fi

@@ -35,7 +35,7 @@ namespace Contact.Tests
             DataRow row = Rows(Bll.contact.GetAllcontact(), "family", family).Single();
             Assert.Equal(new object[] { "مریم", "0211234", "0912", "تهران", "m@example.org", "سلام" },
                 new[] { "name", "phone_home", "mobile", "address", "email", "message" }.Select(c => row[c]));
-            Assert.StartsWith(new _12.tarikh().mydate() + " ", row["date_t"].ToString());
+            Assert.StartsWith(new tarikh().mydate() + " ", row["date_t"].ToString());
             Assert.Matches(@" \d\d:\d\d:\d\d$", row["date_t"].ToString());
             // each save gives its connection back, so more saves than the pool's 100 connections
             for (int i = 0; i <= 100; i++)

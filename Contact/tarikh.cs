@@ -2,7 +2,7 @@ using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 
-namespace _12
+namespace Contact
 {
     class tarikh
     {

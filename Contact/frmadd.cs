@@ -55,7 +55,7 @@ namespace Contact
         /// </summary>
         private void bttsave_Click(object sender, EventArgs e)
         {
-            _12.tarikh t = new _12.tarikh();
+            tarikh t = new tarikh();
             Bll.contact c = new Bll.contact();
             c.Id = id;
             c.Name = txtName.Text;
