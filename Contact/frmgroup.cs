@@ -209,7 +209,7 @@ namespace Contact
             if(rowid != 0)
                 con.Rowid = rowid;
 
-            string result = con.Save8();
+            string result = con.Save();
             // A numeric result counts as success and shows a confirmation. "OK" passes silently,
             // and any other text is shown as an error.
             if (int.TryParse(result, out rowid))
@@ -260,12 +260,12 @@ namespace Contact
             DialogResult resault = MessageBox.Show("آیا مطمئن هستید؟", "تاییدیه", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (resault == DialogResult.Yes)
             {
-                Bll.grcontact conn = new Bll.grcontact();
+                Bll.grcontact con = new Bll.grcontact();
                     // The member is identified by the contact id of the selected lbox item, whose
                     // family value is shown in the list, in the group chosen in the combo box.
-                    conn.Id = (lbox.SelectedItem as KeyValuePair<string, string>?)?.Key;
-                    conn.Grname = cobgroup.Text;
-                    string result = conn.Delete();
+                    con.Id = (lbox.SelectedItem as KeyValuePair<string, string>?)?.Key;
+                    con.Grname = cobgroup.Text;
+                    string result = con.Delete();
                     if (result == "OK")
                     {
                         MessageBox.Show("اطلاعات شخص مورد نظر حذف گردید");

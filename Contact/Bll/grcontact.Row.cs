@@ -29,7 +29,7 @@ namespace Contact.Bll
         /// Rowid takes the returned id only when Rowid was null and the string parses as an int.
         /// Otherwise Rowid is unchanged and the raw string is still returned.
         /// </summary>
-        public string Save8()
+        public string Save()
         {
             string newid = DAL.grcontact.Insertcontact(this);
             int id;
@@ -44,7 +44,7 @@ namespace Contact.Bll
         }
         public string Delete()
         {
-            string newid = DAL.grcontact.Deletecontct(this);
+            string newid = DAL.grcontact.Deletecontact(this);
             return newid;
         }
         /// <summary>

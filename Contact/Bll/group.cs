@@ -46,7 +46,7 @@ namespace Contact.Bll
         /// <summary>
         /// Builds one group per row; a row whose Grid does not parse as an integer throws.
         /// </summary>
-        public static List<group> GetAllcontact()
+        public static List<group> GetAllgroup()
         {
             DataTable dt = Contact.DAL.group.GetAllgroup();
             List<group> gr = new List<group>();

@@ -61,7 +61,7 @@ namespace Contact.DAL
          /// </summary>
          /// <param name="obj">لجهة الخذقة</param>
          /// <returns>يشير الى خلل</returns>
-        public static string Deletecontct(Contact.Bll.grcontact obj)
+        public static string Deletecontact(Contact.Bll.grcontact obj)
         {
             SqlConnection conn = new SqlConnection(connection);
             try

@@ -24,7 +24,7 @@ namespace Contact.Tests
             Bll.grcontact con = new Bll.grcontact();
             con.Id = c.Id.ToString();
             con.Grname = group;
-            return con.Save8();
+            return con.Save();
         }
 
         static string[] Members(frmgroup f, string group)
