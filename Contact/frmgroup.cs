@@ -233,7 +233,7 @@ namespace Contact
                 SqlCommand cmd = new SqlCommand();
                 cmd.CommandText = "Select_contactgroup";
                 // Members are looked up by group name through @Grname, not by a group id.
-                cmd.Parameters.AddWithValue("@Grname",cobgroup.Text.ToString());
+                cmd.Parameters.AddWithValue("@Grname",cobgroup.Text);
                 cmd.CommandType = CommandType.StoredProcedure;
 
                 cmd.Connection = conn;

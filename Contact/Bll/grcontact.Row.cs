@@ -44,8 +44,7 @@ namespace Contact.Bll
         }
         public string Delete()
         {
-            string newid = DAL.grcontact.Deletecontact(this);
-            return newid;
+            return DAL.grcontact.Deletecontact(this);
         }
         /// <summary>
         /// Reads rows from the group table. Every row needs a numeric Rowid, since int.Parse throws

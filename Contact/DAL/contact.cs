@@ -50,8 +50,7 @@ namespace Contact.DAL
                 // The output @id is parsed and turned back to a string, so a non-numeric or null
                 // value throws here rather than reaching the caller. This happens only when the
                 // procedure reports "OK".
-                string id = (int.Parse(catCommand.Parameters["@id"].Value.ToString())).ToString();
-                return id;
+                return int.Parse(catCommand.Parameters["@id"].Value.ToString()).ToString();
             }
             else
                 return resualt;

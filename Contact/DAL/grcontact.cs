@@ -42,9 +42,8 @@ namespace Contact.DAL
                  {
                      return res;
                  }
-                 // Takes the key from @Rowid, which the business object then stores in its Id.
-                 int cont = int.Parse(cmd.Parameters["@Rowid"].Value.ToString());
-                 return cont.ToString();
+                 // Takes the key from @Rowid, which Bll.grcontact.Save then keeps as its Rowid.
+                 return int.Parse(cmd.Parameters["@Rowid"].Value.ToString()).ToString();
              }
              catch (Exception ex)
              {

@@ -46,8 +46,7 @@ namespace Contact.DAL
                }
                // Returns the new key as text, so the caller can tell success from failure only by
                // whether it parses as a number.
-               int cont = int.Parse(cmd.Parameters["@Grid"].Value.ToString());
-               return cont.ToString();
+               return int.Parse(cmd.Parameters["@Grid"].Value.ToString()).ToString();
             }
             catch (Exception ex)
             {
